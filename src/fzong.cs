@@ -53,6 +53,11 @@ namespace seo_ftp
             bai.Show();
         }
 
+        private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutForm gy = new AboutForm();
