@@ -28,7 +28,7 @@ def search(k, pn):
 def snapshot(id):
     for n, t, text in docs():
         if n == id:
-            return "<html><head><title>%s_百度文库</title></head><body>隐藏%s\n下载本文档需要登录</body></html>" % (t, text)
+            return ("<html><head><title>%s_百度文库</title></head><body>隐藏%s\n下载本文档需要登录</body></html>" % (t, text)).encode()
 
 
 class Handler(BaseHTTPRequestHandler):
@@ -39,7 +39,7 @@ class Handler(BaseHTTPRequestHandler):
         if u.hostname == "www.baidu.com" and u.path == "/s":
             body = search(q.get("wd", "").split(" ", 1)[-1], int(q.get("pn", "0"))).encode()
         elif u.hostname == "www.baidu.com" and u.path == "/snap":
-            body = (snapshot(q.get("id")) or "").encode() or None
+            body = snapshot(q.get("id"))
         else:
             root = os.path.join(here, "www") if u.hostname == "www.seo-updates.example" else site
             path = os.path.join(root, urllib.parse.unquote(u.path).lstrip("/"))
