@@ -72,15 +72,17 @@ namespace seo_ftp
             try
             {
                 WebRequest request = WebRequest.Create(str);
-                WebResponse response = request.GetResponse();
-                StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                string a = reader.ReadToEnd();
-                reader.Close();
-                return a;
+                using (WebResponse response = request.GetResponse())
+                {
+                    StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
+                    string a = reader.ReadToEnd();
+                    reader.Close();
+                    return a;
+                }
             }
             catch (System.Exception)
             {
-                return readurl(str);
+                return "";
             }
         }
         public static void Delay(int yss)
@@ -108,6 +110,7 @@ namespace seo_ftp
                     catch
                     {
                         MessageBox.Show("升级错误，请检查网络是否连通，或访问官方网站http://www.seo-updates.example寻找帮助，也可以给管理员发信support@seo-updates.example");
+                        return;
                     }
                     Process.Start(Application.StartupPath + "\\up.exe");
                 }

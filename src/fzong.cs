@@ -19,7 +19,10 @@ namespace seo_ftp
             
             Control.CheckForIllegalCrossThreadCalls = false;
             dibak = saveset.readset(AppHelper.readurl("http://www.seo-updates.example/php/reg.php?pcdisk="+AppHelper.ReadDiskId()+AppHelper.ReadMacId()));
-            AppHelper.banben(this.Text,dibak["banben"]);
+            if (dibak.ContainsKey("banben"))
+            {
+                AppHelper.banben(this.Text,dibak["banben"]);
+            }
             if (System.IO.Directory.Exists(Application.StartupPath + "\\saveset") == false)
             {
                 System.IO.Directory.CreateDirectory(Application.StartupPath + "\\saveset");

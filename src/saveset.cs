@@ -61,7 +61,7 @@ namespace seo_ftp
                 {
                     break;
                 }
-                string[] ls = line.Split('=');
+                string[] ls = line.Split(new char[] { '=' }, 2);
                 if (!dis.ContainsKey(ls[0]))
                 {
                     dis.Add(ls[0], ls[1]);
@@ -84,7 +84,7 @@ namespace seo_ftp
                 {
                     break;
                 }
-                string[] ls = line.Split('=');
+                string[] ls = line.Split(new char[] { '=' }, 2);
                 if (!dis.ContainsKey(ls[0]))
                 {
                     dis.Add(ls[0], ls[1]);

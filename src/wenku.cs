@@ -23,7 +23,7 @@ namespace seo_ftp
             {
                 for (int i = 0; i < PageCount; i++)
                 {
-                    string geturl = readurl("http://www.baidu.com/s?wd=site%3Awenku.baidu.com+"+k+"&pn="+(i*10)+"&ie=utf-8&rsv_page=1",ProxyUrl,Encoding.UTF8);
+                    string geturl = readurl("http://www.baidu.com/s?wd=site%3Awenku.baidu.com+"+Uri.EscapeDataString(k)+"&pn="+(i*10)+"&ie=utf-8&rsv_page=1",ProxyUrl,Encoding.UTF8);
                     MatchCollection mclj = Regex.Matches(geturl, "http://www\\.baidu\\.com/link\\?url=.{100,1500}百度快照");
                     foreach (Match mc in mclj)
                     {
@@ -46,10 +46,12 @@ namespace seo_ftp
                 wp.Address = new Uri(proxycn);
                 wrq.Proxy = wp;
             }
-            StreamReader sr = new StreamReader(wrq.GetResponse().GetResponseStream(), en);
-            string str = sr.ReadToEnd();
-            sr.Close();
-            return str;
+            using (StreamReader sr = new StreamReader(wrq.GetResponse().GetResponseStream(), en))
+            {
+                string str = sr.ReadToEnd();
+                sr.Close();
+                return str;
+            }
         }
         public void wrfile(string url)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +48,31 @@ namespace seo_ftp
             }
         }
 
+        // 断网：代理指向不通的端口，同时关掉弹出的提示框
+        static void Duanwang(Action a)
+        {
+            IWebProxy p = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1/");
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    m.Close();
+                }
+            };
+            t.Start();
+            try
+            {
+                a();
+            }
+            finally
+            {
+                t.Stop();
+                WebRequest.DefaultWebProxy = p;
+            }
+        }
+
         [Fact]
         public void Start_reopens_saved_tasks_in_name_order_or_one_empty_task()
         {
@@ -54,12 +80,15 @@ namespace seo_ftp
             Assert.Single(f.MdiChildren);
             Assert.Equal("", Zhi(f.MdiChildren[0], "ftpurl"));
             f.Close();
+            Duanwang(() => f = Kai());
+            Assert.Single(f.MdiChildren);
+            f.Close();
 
-            File.WriteAllText(Path.Combine(saveset, "c.ini"), "ftpurl=ftp://c/\nkeyword=x,y\n");
+            File.WriteAllText(Path.Combine(saveset, "c.ini"), "ftpurl=ftp://c/?a=b\nkeyword=x,y\n");
             File.WriteAllText(Path.Combine(saveset, "1.ini"), "ftpurl=ftp://1/\n");
             f = Kai();
             string[] urls = f.MdiChildren.Select(t => Zhi(t, "ftpurl")).ToArray();
-            Assert.Equal(new[] { "ftp://1/", "ftp://c/" }, urls);
+            Assert.Equal(new[] { "ftp://1/", "ftp://c/?a=b" }, urls);
             Assert.Equal("x,y", Zhi(f.MdiChildren[1], "keyword"));
             f.Close();
         }
@@ -125,6 +154,7 @@ namespace seo_ftp
             string up = Path.Combine(Application.StartupPath, "up.exe"), log = "up.log";
             File.Delete(up);
             File.Delete(log);
+            Duanwang(() => AppHelper.banben("神速SEO优化器  Beta1.0.4", "105"));
             AppHelper.banben("神速SEO优化器  Beta1.0.4", "104");
             Assert.False(File.Exists(up));
             AppHelper.banben("神速SEO优化器  Beta1.0.4", "105");
