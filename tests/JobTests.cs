@@ -56,7 +56,7 @@ namespace seo_ftp
             Timer t = new Timer { Interval = 200 };
             t.Tick += delegate
             {
-                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToArray())
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     m.Close();
                 }
