@@ -18,8 +18,8 @@ namespace seo_ftp
         public static List<string> readset()
         {
             List<string> ls = new List<string>();
-            DirectoryInfo dibak = new DirectoryInfo(Application.StartupPath+"\\saveset");
-            List<FileInfo> files = new List<FileInfo>(dibak.GetFiles());
+            DirectoryInfo dir = new DirectoryInfo(Application.StartupPath+"\\saveset");
+            List<FileInfo> files = new List<FileInfo>(dir.GetFiles());
             files.Sort(new filepaixu());
             foreach (FileInfo f in files)
             {
@@ -29,18 +29,18 @@ namespace seo_ftp
         }
         public static string ReadDiskId()
         {
-            string HardDiskModel = "";
-            ManagementClass cimobject2 = new ManagementClass("Win32_LogicalDisk");
-            ManagementObjectCollection moc2 = cimobject2.GetInstances();
-            foreach (ManagementObject mo2 in moc2)
+            string HardDiskSize = "";
+            ManagementClass cimobject = new ManagementClass("Win32_LogicalDisk");
+            ManagementObjectCollection moc = cimobject.GetInstances();
+            foreach (ManagementObject mo in moc)
             {
-                if (Convert.ToInt64(mo2["Size"]) > 0)
+                if (Convert.ToInt64(mo["Size"]) > 0)
                 {
-                    HardDiskModel += Convert.ToInt64(mo2["Size"].ToString());
+                    HardDiskSize += Convert.ToInt64(mo["Size"]);
                 }
             }
-            HardDiskModel = HardDiskModel.Substring(2, 8);
-            return HardDiskModel;
+            HardDiskSize = HardDiskSize.Substring(2, 8);
+            return HardDiskSize;
         }
         public static string ReadMacId()
         {
@@ -67,11 +67,11 @@ namespace seo_ftp
             }
         }
 
-        public static string readurl(String str)
+        public static string readurl(String url)
         {
             try
             {
-                WebRequest request = WebRequest.Create(str);
+                WebRequest request = WebRequest.Create(url);
                 using (WebResponse response = request.GetResponse())
                 {
                     StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
