@@ -30,30 +30,29 @@ namespace seo_ftp
             List<string> sts = AppHelper.readset();
             if (sts.Count > 0)
             {
-                foreach (string st in AppHelper.readset())
+                foreach (string st in sts)
                 {
                     saveset ss = new saveset(st);
                     Dictionary<string, string> dis = ss.readset();
-                    SeoOptimizerForm bai = new SeoOptimizerForm(dis,dibak);
-                    bai.MdiParent = this;
-                    bai.Show();
+                    SeoOptimizerForm renwu = new SeoOptimizerForm(dis,dibak);
+                    renwu.MdiParent = this;
+                    renwu.Show();
                 }
             }
             else
             {
-                string @str = AppHelper.readurl("http://www.seo-updates.example/php/reg.php?pcdisk=" + AppHelper.ReadDiskId() + AppHelper.ReadMacId());
-                Dictionary<string, string> dip = saveset.readset(@str);
-                SeoOptimizerForm bai = new SeoOptimizerForm(null,dibak);
-                bai.MdiParent = this;
-                bai.Show();
+                AppHelper.readurl("http://www.seo-updates.example/php/reg.php?pcdisk=" + AppHelper.ReadDiskId() + AppHelper.ReadMacId());
+                SeoOptimizerForm renwu = new SeoOptimizerForm(null,dibak);
+                renwu.MdiParent = this;
+                renwu.Show();
             }
         }
 
         private void 创建新任务ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SeoOptimizerForm bai = new SeoOptimizerForm(null,dibak);
-            bai.MdiParent = this;
-            bai.Show();
+            SeoOptimizerForm renwu = new SeoOptimizerForm(null,dibak);
+            renwu.MdiParent = this;
+            renwu.Show();
         }
 
         private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
