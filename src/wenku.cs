@@ -23,8 +23,8 @@ namespace seo_ftp
             {
                 for (int i = 0; i < PageCount; i++)
                 {
-                    string geturl = readurl("http://www.baidu.com/s?wd=site%3Awenku.baidu.com+"+Uri.EscapeDataString(k)+"&pn="+(i*10)+"&ie=utf-8&rsv_page=1",ProxyUrl,Encoding.UTF8);
-                    MatchCollection mclj = Regex.Matches(geturl, "http://www\\.baidu\\.com/link\\?url=.{100,1500}百度快照");
+                    string html = readurl("http://www.baidu.com/s?wd=site%3Awenku.baidu.com+"+Uri.EscapeDataString(k)+"&pn="+(i*10)+"&ie=utf-8&rsv_page=1",ProxyUrl,Encoding.UTF8);
+                    MatchCollection mclj = Regex.Matches(html, "http://www\\.baidu\\.com/link\\?url=.{100,1500}百度快照");
                     foreach (Match mc in mclj)
                     {
                         string[] str = new string[3];
@@ -63,10 +63,10 @@ namespace seo_ftp
                     di.Create();
                 }
                 string str = readurl(url, "", Encoding.Default).Replace("\"", "");
-                string st = Regex.Match(str, "(?<=<title>).{1,30}(?=_百度文库)").Value;
+                string title = Regex.Match(str, "(?<=<title>).{1,30}(?=_百度文库)").Value;
                 string text = Regex.Replace(str, "<[^>]*>", "").Replace("\n\n", "№").Replace("\f", "");
                 text = text.Substring(text.IndexOf("隐藏") + 2, text.IndexOf("下载本文档需要登录") - text.IndexOf("隐藏") - 3);
-                FileStream fs = new FileStream(di + "\\" + st + ".txt", FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
+                FileStream fs = new FileStream(di + "\\" + title + ".txt", FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
                 StreamWriter sw = new StreamWriter(fs, Encoding.Default);
                 string[] res = Regex.Replace(text, "<[^>]*>", "").Split('№');
                 foreach (string re in res)
