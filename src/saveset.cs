@@ -54,19 +54,7 @@ namespace seo_ftp
         public Dictionary<String, String> readset()
         {
             Open(false);
-            Dictionary<String, String> dis = new Dictionary<string, string>();
-            foreach (string line in Reader.ReadToEnd().Replace("\r", "").Split('\n'))
-            {
-                if (line.IndexOf("=") == -1)
-                {
-                    break;
-                }
-                string[] ls = line.Split(new char[] { '=' }, 2);
-                if (!dis.ContainsKey(ls[0]))
-                {
-                    dis.Add(ls[0], ls[1]);
-                }
-            }
+            Dictionary<String, String> dis = readset(Reader.ReadToEnd());
             Close();
             return dis;
         }
